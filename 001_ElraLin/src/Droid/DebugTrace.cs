@@ -1,0 +1,34 @@
+using System;
+
+using MvvmCross.Platform.Platform;
+
+namespace ElraLin.Droid
+{
+	/// <summary>
+	/// Discards all MvvmCross trace output.
+	/// </summary>
+	public class DebugTrace : IMvxTrace
+	{
+		#region IMvxTrace implementation
+
+		public void Trace(MvxTraceLevel level, string tag, Func<string> message)
+		{
+		}
+
+		public void Trace(MvxTraceLevel level, string tag, string message)
+		{
+		}
+
+		public void Trace(MvxTraceLevel level, string tag, string message, params object[] args)
+		{
+			try
+			{
+			}
+			catch (FormatException)
+			{
+				Trace(MvxTraceLevel.Error, tag, "Exception during trace of {0} {1}", level, message);
+			}
+		}
+		#endregion
+	}
+}
