@@ -58,8 +58,8 @@ namespace ElraLin
         public static int GetInt(string name, int def = 0)
         {
             int val = def;
-            // TryParse writes 0 on failure, so an unparsable or missing value returns 0, not def.
-            Int32.TryParse(Get(name).value, out val);
+            // TryParse writes 0 on failure, so def is put back for a missing or unparsable value.
+            if (!Int32.TryParse(Get(name).value, out val)) { val = def; }
             return val;
         }
 

@@ -11,7 +11,7 @@ namespace ElraLin.Droid
     ResourceManager resman;
     public Localize ()
     {
-      resman = new ResourceManager ("ElraLin.Droid.Resources.AppResources", Assembly.GetExecutingAssembly ());
+      resman = AppResources.ResourceManager;
     }
 
     public CultureInfo GetCurrentCultureInfo ()

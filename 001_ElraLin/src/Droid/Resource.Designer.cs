@@ -1,10 +1,178 @@
 #pragma warning disable 1591
 
+[assembly: global::Android.Runtime.ResourceDesignerAttribute("ElraLin.Droid.Resource", IsApplication=true)]
+
 namespace ElraLin.Droid
 {
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource
 	{
+		
+		public partial class Color
+		{
+			
+			static Color()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color()
+			{
+			}
+			public const int app_accent = 0x7f050000;
+			public const int app_primary = 0x7f050001;
+		}
+		
+		public partial class Drawable
+		{
+			
+			static Drawable()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable()
+			{
+			}
+			public const int ic_action_device_settings_off = 0x7f020000;
+			public const int ic_button_custom = 0x7f020001;
+			public const int ic_button_custom_off = 0x7f020002;
+			public const int ic_button_night = 0x7f020003;
+			public const int ic_button_night_off = 0x7f020004;
+			public const int ic_button_nuclear = 0x7f020005;
+			public const int ic_button_nuclear_off = 0x7f020006;
+		}
+		
+		public partial class Id
+		{
+			
+			static Id()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Id()
+			{
+			}
+			public const int buttonCharge = 0x7f0b0000;
+			public const int buttonClose = 0x7f0b0001;
+			public const int buttonCustomMode = 0x7f0b0002;
+			public const int buttonCustomModeSettings = 0x7f0b0003;
+			public const int buttonDeviceSettings = 0x7f0b0004;
+			public const int buttonEmailUs = 0x7f0b0005;
+			public const int buttonLikeUs = 0x7f0b0006;
+			public const int buttonNightMode = 0x7f0b0007;
+			public const int buttonNightModeSettings = 0x7f0b0008;
+			public const int buttonNuclearMode = 0x7f0b0009;
+			public const int buttonNuclearModeSettings = 0x7f0b000a;
+			public const int buttonPrivacyPolicy = 0x7f0b000b;
+			public const int buttonSettings = 0x7f0b000c;
+			public const int buttonShare = 0x7f0b000d;
+			public const int buttonTutorial = 0x7f0b000e;
+			public const int buttonViewPage = 0x7f0b000f;
+			public const int chartBattery = 0x7f0b0010;
+			public const int content_frame = 0x7f0b0011;
+			public const int editTextNightModeTime = 0x7f0b0012;
+			public const int editTextNuclearTime = 0x7f0b0013;
+			public const int imageViewChargeState = 0x7f0b0014;
+			public const int imageViewCustomMode = 0x7f0b0015;
+			public const int imageViewNightMode = 0x7f0b0016;
+			public const int imageViewNuclearMode = 0x7f0b0017;
+			public const int listDevices = 0x7f0b0018;
+			public const int rangeSliderChargeMax = 0x7f0b0019;
+			public const int switchNotifications = 0x7f0b001a;
+			public const int textViewChargeMax = 0x7f0b001b;
+			public const int textViewChargeState = 0x7f0b001c;
+			public const int textViewLoading = 0x7f0b001d;
+			public const int textViewNightModeTime = 0x7f0b001e;
+			public const int textViewNuclearTime = 0x7f0b001f;
+			public const int textViewPercentage = 0x7f0b0020;
+			public const int textViewPercentageValue = 0x7f0b0021;
+			public const int textViewTitle = 0x7f0b0022;
+			public const int textViewTutorial = 0x7f0b0023;
+			public const int textViewVersion = 0x7f0b0024;
+		}
+		
+		public partial class Layout
+		{
+			
+			static Layout()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Layout()
+			{
+			}
+			public const int ChargeView = 0x7f030000;
+			public const int MainView = 0x7f030001;
+			public const int SettingsCustomModeView = 0x7f030002;
+			public const int SettingsDeviceView = 0x7f030003;
+			public const int SettingsNightModeView = 0x7f030004;
+			public const int SettingsNuclearModeView = 0x7f030005;
+			public const int SettingsView = 0x7f030006;
+			public const int ShareView = 0x7f030007;
+			public const int TutorialView = 0x7f030008;
+			public const int activity_splash = 0x7f030009;
+		}
+		
+		public partial class Mipmap
+		{
+			
+			static Mipmap()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Mipmap()
+			{
+			}
+			public const int ic_launcher = 0x7f0c0000;
+		}
+		
+		public partial class Raw
+		{
+			
+			static Raw()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Raw()
+			{
+			}
+			public const int charge_started = 0x7f040000;
+		}
+		
+		public partial class String
+		{
+			
+			static String()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String()
+			{
+			}
+			public const int app_name = 0x7f060000;
+		}
+		
+		public partial class Style
+		{
+			
+			static Style()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style()
+			{
+			}
+			public const int CustomThemeMain = 0x7f0a0000;
+			public const int ThemeOverlay_AppCompat_Dialog_Alert = 0x7f0a0001;
+			public const int Theme_Splash = 0x7f0a0002;
+		}
 		
 		public partial class Styleable
 		{

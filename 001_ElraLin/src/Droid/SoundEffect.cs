@@ -26,7 +26,7 @@ namespace ElraLin.Droid
             {
                 switch((SoundEffectID)sound)
                 {
-                    case SoundEffectID.ChargeStarted:
+                    case SoundEffectID.SOUND_EFFECT_CLICK:
                         id = Resource.Raw.charge_started;
                         break;
                 }

@@ -8,7 +8,7 @@ namespace Com.Github.Mikephil.Charting.Utils
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.github.mikephil.charting.utils']/class[@name='PercentFormatter']"
 	[global::Android.Runtime.Register ("com/github/mikephil/charting/utils/PercentFormatter", DoNotGenerateAcw=true)]
-	public class PercentFormatter : global::Java.Lang.Object, global::Com.Github.Mikephil.Charting.Formatter.IValueFormatter {
+	public class PercentFormatter : global::Java.Lang.Object, global::Com.Github.Mikephil.Charting.Utils.IValueFormatter {
 		/// <summary>
 		/// JNI field ID for mFormat. It is looked up on the first use of MFormat and reused for
 		/// every later get or set.

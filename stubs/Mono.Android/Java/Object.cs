@@ -55,8 +55,14 @@ namespace Java.Lang
 			if (!(java is IJavaObject) && type.IsInstanceOfType (java))
 				return java;
 			var wrapper = JNIEnv.WrapperType (java, type);
-			return Activator.CreateInstance (wrapper, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
-				null, new object[] { handle, JniHandleOwnership.DoNotTransfer }, null);
+			try {
+				return Activator.CreateInstance (wrapper, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+					null, new object[] { handle, JniHandleOwnership.DoNotTransfer }, null);
+			} catch (System.Reflection.TargetInvocationException e) {
+				// an invoker's Validate throws InvalidCastException: the caller sees that, not the reflection wrapper
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
+				throw;
+			}
 		}
 
 		public void Dispose ()

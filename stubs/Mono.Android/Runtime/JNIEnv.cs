@@ -317,6 +317,43 @@ namespace Android.Runtime
 			}
 		}
 
+		// ---- calls (Nonvirtual: the named class's own method, never a managed override) ----
+
+		static T Call<T> (IntPtr jobject, IntPtr jmethod, JValue[] args, bool virtualCall)
+		{
+			var r = Invoke (jobject, jmethod, args, virtualCall);
+			return typeof (T) == typeof (IntPtr) ? (T) (object) Ref (r) : r == null ? default (T) : (T) Convert.ChangeType (r, typeof (T));
+		}
+
+		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Call<IntPtr> (jobject, jmethod, Copy (parms, jmethod), true);
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Call<IntPtr> (jobject, jmethod, parms, true);
+		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Call<bool> (jobject, jmethod, Copy (parms, jmethod), true);
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Call<bool> (jobject, jmethod, parms, true);
+		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Call<int> (jobject, jmethod, Copy (parms, jmethod), true);
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Call<int> (jobject, jmethod, parms, true);
+		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Call<float> (jobject, jmethod, Copy (parms, jmethod), true);
+		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Call<float> (jobject, jmethod, parms, true);
+		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Call<double> (jobject, jmethod, Copy (parms, jmethod), true);
+		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Call<double> (jobject, jmethod, parms, true);
+		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Invoke (jobject, jmethod, Copy (parms, jmethod), true);
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Invoke (jobject, jmethod, parms, true);
+
+		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Call<IntPtr> (jobject, jmethod, Copy (parms, jmethod), false);
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call<IntPtr> (jobject, jmethod, parms, false);
+		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Call<bool> (jobject, jmethod, Copy (parms, jmethod), false);
+		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call<bool> (jobject, jmethod, parms, false);
+		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Call<int> (jobject, jmethod, Copy (parms, jmethod), false);
+		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call<int> (jobject, jmethod, parms, false);
+		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Call<float> (jobject, jmethod, Copy (parms, jmethod), false);
+		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call<float> (jobject, jmethod, parms, false);
+		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Call<double> (jobject, jmethod, Copy (parms, jmethod), false);
+		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call<double> (jobject, jmethod, parms, false);
+		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Invoke (jobject, jmethod, Copy (parms, jmethod), false);
+		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Invoke (jobject, jmethod, parms, false);
+
+		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => Call<IntPtr> (IntPtr.Zero, jmethod, Copy (parms, jmethod), false);
+		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call<IntPtr> (IntPtr.Zero, jmethod, parms, false);
+
 		// ---- managed overrides (what an Android callable wrapper does on a device) ----
 
 		static readonly Dictionary<(Type, string, string), MethodBase> connectors = new Dictionary<(Type, string, string), MethodBase> ();

@@ -45,11 +45,11 @@ namespace ElraLin.Droid.Views
         /// The dialog is built on the current top activity rather than the fragment's own context,
         /// and the blur engine is tied to that same activity.
         /// </summary>
-        public override Dialog OnCreateDialog(Bundle savedInstanceState)
+        public override Android.App.Dialog OnCreateDialog(Bundle savedInstanceState)
         {
             this.EnsureBindingContextSet(savedInstanceState);
             var activity = Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity;
-            var dialog = new Dialog(activity, Resource.Style.ThemeOverlay_AppCompat_Dialog_Alert);
+            var dialog = new Android.App.Dialog(activity, Resource.Style.ThemeOverlay_AppCompat_Dialog_Alert);
             var view = this.BindingInflate(Resource.Layout.SettingsCustomModeView, null);
 
             mBlurEngine = new BlurDialogEngine(activity);
