@@ -8,4 +8,4 @@ dotnet build -v q -nologo stubs/SmartPlug >/dev/null
 exec 3>&1
 coproc PLUG { exec dotnet stubs/SmartPlug/bin/Debug/net10.0/SmartPlug.dll --ssdp-port 19001 --http-port 19002 >&3 2>&3; }
 mkdir -p "${ELRALIN_DATA:-.data}"
-HOME="$(cd "${ELRALIN_DATA:-.data}" && pwd)" UPNP_SSDP_ADDRESS=127.0.0.1:19001 exec dotnet example/ElraLin.Host/bin/Debug/net10.0/ElraLin.Host.dll "$@"
+HOME="$(cd "${ELRALIN_DATA:-.data}" && pwd)" UPNP_SSDP_ADDRESS=127.0.0.1:19001 dotnet example/ElraLin.Host/bin/Debug/net10.0/ElraLin.Host.dll "$@"

@@ -42,13 +42,15 @@ namespace ElraLin
         {
             SQLiteConnection conn = Mvx.Resolve<SQLiteConnection>();
 
-            // id 0 means the row was never stored; Insert fills in the new id.
+            // The active flag is the plug picker's: a copy read before a pick must not set it back.
             if (this.id > 0)
             {
-                conn.Update(this);
+                conn.Execute("UPDATE PowerDeviceStorage SET status = ?, name = ?, udn = ?, location = ?, controlUrl = ? WHERE id = ?",
+                    status, name, udn, location, controlUrl, id);
             }
-            else
+            else if (controlUrl != null)
             {
+                // id 0 means the row was never stored; a storage with no plug behind it is not stored.
                 conn.Insert(this);
             }
         }

@@ -83,11 +83,7 @@ namespace ElraLin
                     // Only one plug stays active: every stored one is cleared before this one is
                     // stored as active.
                     var conn = Mvx.Resolve<SQLiteConnection>();
-                    foreach (PowerDeviceStorage ps in conn.Table<PowerDeviceStorage>().Where(v => v.active).ToList())
-                    {
-                        ps.active = false;
-                        ps.Commit();
-                    }
+                    conn.Execute("UPDATE PowerDeviceStorage SET active = 0 WHERE active = 1");
                     storage.active = true;
                     storage.Commit();
 

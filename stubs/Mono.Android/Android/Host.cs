@@ -326,7 +326,7 @@ namespace Android.App
 			.PutExtra (BatteryManager.ExtraLevel, level).PutExtra (BatteryManager.ExtraScale, scale)
 			.PutExtra (BatteryManager.ExtraPlugged, plugged).PutExtra (BatteryManager.ExtraStatus, status);
 
-		// Returns the sticky battery intent for its filter; a receiver also gets it, from the UI queue.
+		// Returns the sticky battery intent for its filter; a receiver also gets it (as it is then), from the UI queue.
 		internal static Intent RegisterReceiver (Context context, BroadcastReceiver receiver, IntentFilter filter)
 		{
 			Intent sticky;
@@ -336,7 +336,7 @@ namespace Android.App
 					receivers.Add ((context, receiver, filter));
 			}
 			if (receiver != null && sticky != null)
-				Post (() => Deliver (sticky, receiver));
+				Post (() => { Intent now; lock (gate) now = new Intent (battery); Deliver (now, receiver); });
 			return sticky;
 		}
 
