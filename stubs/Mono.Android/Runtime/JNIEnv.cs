@@ -171,7 +171,6 @@ namespace Android.Runtime
 			return cachedJniClassHandle;
 		}
 
-		public static IntPtr FindClass (Type type) => FindClass (JavaName (type));
 
 		public static IntPtr GetObjectClass (IntPtr jobject) => ClassRef (Deref (jobject).GetType ());
 
@@ -496,9 +495,7 @@ namespace Android.Runtime
 
 		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) => Ref (FieldValue (jobject, jfieldID));
 		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) => Ref (FieldValue (IntPtr.Zero, jfieldID));
-		public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) => (bool) FieldValue (jobject, jfieldID);
 		public static int GetIntField (IntPtr jobject, IntPtr jfieldID) => Convert.ToInt32 (FieldValue (jobject, jfieldID));
-		public static long GetLongField (IntPtr jobject, IntPtr jfieldID) => Convert.ToInt64 (FieldValue (jobject, jfieldID));
 		public static float GetFloatField (IntPtr jobject, IntPtr jfieldID) => Convert.ToSingle (FieldValue (jobject, jfieldID));
 		public static double GetDoubleField (IntPtr jobject, IntPtr jfieldID) => Convert.ToDouble (FieldValue (jobject, jfieldID));
 
@@ -509,9 +506,7 @@ namespace Android.Runtime
 		}
 
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr value) => Set (jobject, jfieldID, Deref (value));
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, bool value) => Set (jobject, jfieldID, value);
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, int value) => Set (jobject, jfieldID, value);
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, long value) => Set (jobject, jfieldID, value);
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, float value) => Set (jobject, jfieldID, value);
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, double value) => Set (jobject, jfieldID, value);
 
@@ -547,7 +542,6 @@ namespace Android.Runtime
 			return res;
 		}
 
-		public static T[] GetArray<T> (IntPtr array_ptr) => (T[]) GetArray (array_ptr, JniHandleOwnership.DoNotTransfer, typeof (T));
 
 		/// <summary>A Java-side value as the managed type asks for it (wrapping Java objects).</summary>
 		public static object FromJava (object value, Type type)
