@@ -273,9 +273,10 @@ namespace Android.Runtime
 			}
 		}
 
-		static unsafe JValue[] Copy (JValue* args, IntPtr jmethod)
+		static unsafe JValue[] Copy (JValue* args, IntPtr jmethod) => Copy (args, args == null ? 0 : ((JMember) Deref (jmethod)).Params.Length);
+
+		static unsafe JValue[] Copy (JValue* args, int n)
 		{
-			var n = args == null ? 0 : ((JMember) Deref (jmethod)).Params.Length;
 			var a = new JValue [n];
 			for (int i = 0; i < n; i++)
 				a [i] = args [i];
@@ -465,11 +466,7 @@ namespace Android.Runtime
 		/// <summary>A managed subclass: the Java class is that of its nearest bound [Register] base.</summary>
 		public static unsafe IntPtr StartCreateInstance (Type type, string jniCtorSignature, JValue* constructorParameters)
 		{
-			var n = SplitSignature (jniCtorSignature, out _).Length;
-			var a = new JValue [n];
-			for (int i = 0; i < n; i++)
-				a [i] = constructorParameters [i];
-			return StartCreateInstance (type, jniCtorSignature, a);
+			return StartCreateInstance (type, jniCtorSignature, Copy (constructorParameters, SplitSignature (jniCtorSignature, out _).Length));
 		}
 
 		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, params JValue[] constructorParameters)
