@@ -38,6 +38,31 @@ namespace ElraLin
             set { _device = value; }
         }
 
+        /// <summary>
+        /// Two storages are equal when they hold the same stored plug (row); the status is compared
+        /// on its own. A storage that was never stored is equal only to itself.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            PowerDeviceStorage other = obj as PowerDeviceStorage;
+            return ReferenceEquals(this, other) || (!ReferenceEquals(other, null) && id > 0 && id == other.id);
+        }
+
+        public override int GetHashCode()
+        {
+            return id > 0 ? id : base.GetHashCode();
+        }
+
+        public static bool operator ==(PowerDeviceStorage a, PowerDeviceStorage b)
+        {
+            return ReferenceEquals(a, null) ? ReferenceEquals(b, null) : a.Equals(b);
+        }
+
+        public static bool operator !=(PowerDeviceStorage a, PowerDeviceStorage b)
+        {
+            return !(a == b);
+        }
+
         public void Commit()
         {
             SQLiteConnection conn = Mvx.Resolve<SQLiteConnection>();

@@ -1,5 +1,7 @@
 using System.ComponentModel;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
@@ -107,6 +109,32 @@ namespace ElraLin.Tests
 			Assert.Equal (STATUS_FAILED, s.device.StartCharging (new CancellationToken (how == "cancelled")).Result);
 			Assert.Equal (STATUS_FAILED, s.status);
 			Assert.False (plug.On);
+		}
+
+		// A pass as Enable runs it, the stored plug read again while its call is out: the plug's answer is shown and stored.
+		[Fact]
+		public async Task Stored_plug_status_follows_its_answers ()
+		{
+			f.Quiet ();
+			Settings.Get ("ChargeMax").SetInt (100);
+			ActivityThread.SetBattery (50, 100, 1, 2);
+			var free = new TcpListener (IPAddress.Loopback, 0);
+			free.Start ();
+			int port = ((IPEndPoint) free.LocalEndpoint).Port;
+			free.Stop ();
+			var row = new PowerDeviceStorage { active = true, status = STATUS_SUCCESS, controlUrl = $"http://127.0.0.1:{port}/upnp/control/basicevent1" };
+			AppFixture.Db.Insert (row);
+			f.PlugActive = true;
+			using var late = new PlugServer ("Late Plug", 0, port);
+			using var vm = new ChargeViewModel (null) { BatteryLevel = 50 };
+			foreach (var (answers, state) in new[] { (false, "Disconnected"), (true, "Charging") }) {
+				if (answers)
+					late.Start ();
+				await Task.Run (() => { vm.checkDevice (); vm.HandleCustomCharge (); vm.checkDevice (); });
+				var status = answers ? STATUS_SUCCESS : STATUS_FAILED;
+				Assert.True (SpinWait.SpinUntil (() => AppFixture.Db.Get<PowerDeviceStorage> (row.id).status == status, 5000));
+				Assert.Equal (state, vm.ChargeState);
+			}
 		}
 
 		[Fact]
