@@ -52,6 +52,7 @@ static class Program
 		switch (w [0]) {
 		case "screen": break;
 		case "tap": Find (w [1]).PerformClick (); break;
+		case "type": ((TextView) Find (w [1])).Text = string.Join (" ", w.Skip (2)); break;
 		case "check": ((CompoundButton) Find (w [1])).Checked = w [2] == "on"; break;
 		case "item": ((AdapterView) Find (w [1])).PerformItemClick (null, int.Parse (w [2]), int.Parse (w [2])); break;
 		case "slide":
@@ -63,7 +64,7 @@ static class Program
 		case "wait": ActivityThread.Pump (TimeSpan.FromSeconds (double.Parse (w [1]))); break;
 		case "back": ActivityThread.Back (); break;
 		case "quit": return false;
-		default: Console.WriteLine ("commands: screen, tap <id>, check <id> on|off, slide <id> <left> <right>, item <id> <index>, battery <level> <ac|usb|none>, wait <seconds>, back, quit"); break;
+		default: Console.WriteLine ("commands: screen, tap <id>, type <id> [text], check <id> on|off, slide <id> <left> <right>, item <id> <index>, battery <level> <ac|usb|none>, wait <seconds>, back, quit"); break;
 		}
 		return true;
 	}
