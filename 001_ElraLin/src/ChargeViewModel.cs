@@ -384,7 +384,7 @@ namespace ElraLin
                 }
 
                 // The device status is saved whether or not the call succeeded.
-                ActiveDevice.Commit();
+                ActiveDevice?.Commit();
                 RaisePropertyChanged(() => ChargeState);
                 RaisePropertyChanged(() => ChargeStateIcon);
 
@@ -407,7 +407,7 @@ namespace ElraLin
                     state = ChargeNotifyState.CHARGE_STATE_FINISHED;
                 }
 
-                ActiveDevice.Commit();
+                ActiveDevice?.Commit();
                 RaisePropertyChanged(() => ChargeState);
                 RaisePropertyChanged(() => ChargeStateIcon);
 
@@ -436,15 +436,14 @@ namespace ElraLin
         private PowerDeviceStorage psd = null;
         public virtual PowerDeviceStorage ActiveDevice
         {
-            // Never returns null; with no stored device an empty PowerDeviceStorage is returned,
-            // so null checks on ActiveDevice always pass.
-            get { return (psd == null) ? new PowerDeviceStorage() :  psd; }
+            // Null while no active device is stored.
+            get { return psd; }
             set
             {
                 // can't just rely on object equals as the state attribute can be changed
                 if (psd != value ||( value != null && psd.status != value.status))
                 {
-                    if (psd != null && value != null)
+                    if (psd != null && value != null && psd != value)
                     {
                         // The nuclear start time is reset only when switching between two real
                         // devices, not when a device first appears or is removed.
@@ -499,8 +498,7 @@ namespace ElraLin
                 {
                     if(ActiveDevice == null)
                     {
-                        // Because ActiveDevice is never null, this shorter one-second retry is
-                        // never taken.
+                        // With no active device stored, it looks again after one second.
                         await Delay(ChargeViewModel.Frequency * 1000 / 5); //Frequency
                         continue;
                     }

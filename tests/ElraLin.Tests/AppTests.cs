@@ -156,6 +156,12 @@ namespace ElraLin.Tests
 				Battery (40, false);
 				Assert.False (Mvx.Resolve<IBatteryExtra> ().IsPluggedIn ());
 				Assert.Equal ("Einstellungen", Mvx.Resolve<ILocalize> ().GetString ("SettingsText"));
+				Java.Util.Locale.Default = Java.Util.Locale.ForLanguageTag ("zh-Hans-CN");
+				try {
+					Assert.Equal ("Einstellungen", Mvx.Resolve<ILocalize> ().GetString ("SettingsText"));
+				} finally {
+					Java.Util.Locale.Default = new Java.Util.Locale ("en", "US");
+				}
 				Mvx.Resolve<ISoundEffect> ().PlaySound (SoundEffectID.SOUND_EFFECT_CLICK);
 				Mvx.Resolve<INotification> ().create ("Title", "Text");
 				Mvx.Resolve<IAdvertisments> ().ShowInterstitial ();
@@ -178,6 +184,27 @@ namespace ElraLin.Tests
 			var vm = new SettingsDeviceViewModel (Nav);
 			f.Ui (() => { vm.SelectDevice.Execute (item); vm.SelectDevice.Execute (item); return Pump (0.2); });
 			Assert.Equal (Db.Table<PowerDeviceStorage> ().Where (p => p.name == "Test Plug").Max (p => p.id), Assert.Single (Active).id);
+		}
+
+		// Cancelled by Back, the view's engine is released; the view disposed later, or never shown, has nothing left to release.
+		[Theory]
+		[InlineData ("buttonCustomModeSettings")]
+		[InlineData ("buttonNightModeSettings")]
+		[InlineData ("buttonNuclearModeSettings")]
+		[InlineData ("buttonDeviceSettings")]
+		public void A_settings_dialog_cancelled_then_disposed (string open)
+		{
+			int m = f.Mark;
+			var view = f.Ui (() => {
+				Go ("buttonSettings", open);
+				var shown = ActivityThread.TopActivity.FragmentManager.Fragments.OfType<DialogFragment> ().Last ();
+				ActivityThread.Back ();
+				Pump ();
+				return shown;
+			});
+			Assert.Contains ("blur: removed", f.Since (m));
+			view.Dispose ();
+			((IDisposable) Activator.CreateInstance (view.GetType (), true)).Dispose ();
 		}
 
 		[Fact]

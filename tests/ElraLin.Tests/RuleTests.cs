@@ -111,7 +111,7 @@ namespace ElraLin.Tests
 			Assert.False (plug.On);
 		}
 
-		// A pass as Enable runs it, the stored plug read again while its call is out: the plug's answer is shown and stored.
+		// No plug stored, none is active; then a pass as Enable runs it, the stored plug read again while its call is out: the plug's answer is shown and stored.
 		[Fact]
 		public async Task Stored_plug_status_follows_its_answers ()
 		{
@@ -122,11 +122,13 @@ namespace ElraLin.Tests
 			free.Start ();
 			int port = ((IPEndPoint) free.LocalEndpoint).Port;
 			free.Stop ();
+			using var vm = new ChargeViewModel (null) { BatteryLevel = 50 };
+			vm.checkDevice ();
+			Assert.Null (vm.ActiveDevice);
 			var row = new PowerDeviceStorage { active = true, status = STATUS_SUCCESS, controlUrl = $"http://127.0.0.1:{port}/upnp/control/basicevent1" };
 			AppFixture.Db.Insert (row);
 			f.PlugActive = true;
 			using var late = new PlugServer ("Late Plug", 0, port);
-			using var vm = new ChargeViewModel (null) { BatteryLevel = 50 };
 			foreach (var (answers, state) in new[] { (false, "Disconnected"), (true, "Charging") }) {
 				if (answers)
 					late.Start ();

@@ -16,8 +16,8 @@ namespace ElraLin.Droid
 
     public CultureInfo GetCurrentCultureInfo ()
     {
-      // Java locales use an underscore, as in de_DE, while CultureInfo needs de-DE.
-      CultureInfo ci = new CultureInfo (Locale.Default.ToString().Replace("_", "-"));
+      // CultureInfo takes the language tag (de-DE, sr-Latn-RS), not the Java name (de_DE, sr_RS_#Latn).
+      CultureInfo ci = new CultureInfo (Locale.Default.ToLanguageTag());
       return ci;
     }
 

@@ -1,6 +1,7 @@
 // Stand-in for Android.OS (Bundle, battery constants, Looper/Handler on the host's UI queue, binders), Android.Media.SoundPool and Java.Util.Locale.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Runtime;
@@ -97,6 +98,20 @@ namespace Java.Util
 		public static Locale Default { get; set; } = new Locale ("en", "US");
 		public string Language { get; }
 		public string Country { get; }
-		public override string ToString () => Language + "_" + Country;
+		public string Script { get; private set; } = "";
+
+		/// <summary>language[-Script][-REGION], as a device's locale list gives it.</summary>
+		public static Locale ForLanguageTag (string tag)
+		{
+			var p = tag.Split ('-').ToList ();
+			string script = p.Count > 1 && p [1].Length == 4 ? p [1] : "";
+			if (script != "")
+				p.RemoveAt (1);
+			return new Locale (p [0], p.Count > 1 ? p [1] : "") { Script = script };
+		}
+
+		// Java's forms: de_DE, sr_RS_#Latn, zh__#Hans; the tag de-DE, sr-Latn-RS.
+		public override string ToString () => Language + (Country + Script == "" ? "" : "_" + Country) + (Script == "" ? "" : "_#" + Script);
+		public string ToLanguageTag () => string.Join ("-", new[] { Language, Script, Country }.Where (s => s != ""));
 	}
 }

@@ -85,13 +85,15 @@ namespace ElraLin.Droid.Views
         {
             mBlurEngine.OnDismiss();
             mBlurEngine.Dispose();
+            mBlurEngine = null;
             base.OnCancel(dialog);
         }
 
         protected override void Dispose(bool disposing)
         {
-            mBlurEngine.OnDismiss();
-            mBlurEngine.Dispose();
+            // None is left when the dialog was cancelled or never created.
+            mBlurEngine?.OnDismiss();
+            mBlurEngine?.Dispose();
             base.Dispose(disposing);
         }
     }
