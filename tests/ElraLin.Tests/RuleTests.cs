@@ -134,8 +134,8 @@ namespace ElraLin.Tests
 					late.Start ();
 				await Task.Run (() => { vm.checkDevice (); vm.HandleCustomCharge (); vm.checkDevice (); });
 				var status = answers ? STATUS_SUCCESS : STATUS_FAILED;
-				Assert.True (SpinWait.SpinUntil (() => AppFixture.Db.Get<PowerDeviceStorage> (row.id).status == status, 5000));
-				Assert.Equal (state, vm.ChargeState);
+				// The app's own loop may store its answer first; the state shown must come from this view model's call.
+				Assert.True (SpinWait.SpinUntil (() => AppFixture.Db.Get<PowerDeviceStorage> (row.id).status == status && vm.ChargeState == state, 5000), vm.ChargeState);
 			}
 		}
 
