@@ -78,8 +78,7 @@ namespace ElraLin.Tests
 			return ok ();
 		}
 
-		// No plug stored and every older charge loop ended, so the app switches and notifies nothing. (Rows are deleted:
-		// a running loop commits its cached row back, active again, up to 5 s after reading it.)
+		// No plug stored and every older charge loop ended, so the app switches and notifies nothing.
 		public void Quiet ()
 		{
 			if (!PlugActive)
