@@ -38,7 +38,7 @@ namespace ElraLin.Tests
 		}
 
 		[Fact]
-		public void Job01_start ()
+		public void Start_shows_the_tutorial_once_then_the_charge_screen ()
 		{
 			Assert.Contains ("textViewTutorial \"Hilfe\"", f.FirstScreen);
 			Assert.False (Mvx.Resolve<IPreferences> ().GetBoolean ("first_run", true));
@@ -47,14 +47,14 @@ namespace ElraLin.Tests
 		}
 
 		[Fact]
-		public void Job02_tutorial ()
+		public void Tutorial_leads_on_to_the_charge_screen ()
 		{
 			Assert.Contains ("textViewTutorial \"Hilfe\"", f.Ui (() => Go ("buttonShare", "buttonTutorial")));
 			Assert.Contains ("#chartBattery", f.Ui (() => Tap ("buttonCharge")));
 		}
 
 		[Fact]
-		public void Job03_charge_screen ()
+		public void Charge_screen_shows_the_level_the_ad_and_the_modes ()
 		{
 			int m = f.Mark;
 			var s = f.Ui (() => { Battery (30, false); return Go (); });
@@ -67,7 +67,7 @@ namespace ElraLin.Tests
 		}
 
 		[Fact]
-		public void Job04_charge_control ()
+		public void Charge_control_switches_the_plug_at_ChargeMax ()
 		{
 			Settings.Get ("EnableNotifications").SetBool (true);
 			Settings.Get ("ChargeMax").SetInt (100);
@@ -79,7 +79,7 @@ namespace ElraLin.Tests
 		}
 
 		[Fact]
-		public void Job05_settings_screen ()
+		public void Settings_screen_stores_the_notifications_switch ()
 		{
 			Settings.Get ("EnableNotifications").SetBool (true);
 			Assert.Contains ("switchNotifications \"Notifications\" [on]", f.Ui (() => Go ("buttonSettings")));
@@ -90,7 +90,7 @@ namespace ElraLin.Tests
 		}
 
 		[Fact]
-		public void Job06_plug_picker ()
+		public void Plug_picker_stores_the_chosen_plug_as_active ()
 		{
 			f.Quiet ();
 			Assert.DoesNotContain ("#listDevices", Pick ());
@@ -104,7 +104,7 @@ namespace ElraLin.Tests
 		[InlineData ("buttonCustomModeSettings", "rangeSliderChargeMax", "textViewChargeMax", "ChargeMax")]
 		[InlineData ("buttonNightModeSettings", "editTextNightModeTime", "textViewNightModeTime", "NightModeTime")]
 		[InlineData ("buttonNuclearModeSettings", "editTextNuclearTime", "textViewNuclearTime", "NuclearTime")]
-		public void Job07to09_settings_dialog (string open, string input, string shown, string name)
+		public void Settings_dialog_blurs_and_stores_its_value (string open, string input, string shown, string name)
 		{
 			Settings.Get (name).SetInt (70);
 			int m = f.Mark;
@@ -120,7 +120,7 @@ namespace ElraLin.Tests
 		}
 
 		[Fact]
-		public void Job10_share_screen ()
+		public void Share_screen_shows_the_version_and_opens_the_links ()
 		{
 			int m = f.Mark;
 			Assert.Contains ("textViewVersion \"Wemo Charge 1.0\"", f.Ui (() => Go ("buttonShare", "buttonEmailUs", "buttonLikeUs", "buttonViewPage", "buttonPrivacyPolicy")));
@@ -132,7 +132,7 @@ namespace ElraLin.Tests
 		}
 
 		[Fact]
-		public void Job11_free_version_notice ()
+		public void Night_and_nuclear_modes_show_the_free_version_notice ()
 		{
 			var s = f.Ui (() => Go ("buttonNightMode", "buttonNuclearMode"));
 			Assert.Equal (2, Regex.Matches (s, "#title \"Kostenlos\"\\s+TextView #message \"Kostenlos\"").Count);
@@ -142,7 +142,7 @@ namespace ElraLin.Tests
 		}
 
 		[Fact]
-		public void Job12_platform_services ()
+		public void Platform_services_answer ()
 		{
 			int m = f.Mark;
 			var s = f.Ui (() => {

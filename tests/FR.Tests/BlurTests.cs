@@ -14,7 +14,7 @@ public class BlurTests
 		protected override float DownScaleFactor => 2.5f;
 	}
 
-	// Job 13: the subclass's overrides reach the engine on resume; the engine as the app drives it.
+	// The subclass's overrides reach the engine on resume; the engine as the app drives it.
 	[Fact]
 	public void BlursWithOverriddenValuesAndAsTheAppDrivesIt ()
 	{

@@ -1,4 +1,4 @@
-// Job 14: the chart binding through its bound classes, down to the Java side and back.
+// The chart binding through its bound classes, down to the Java side and back.
 using System;
 using System.Collections.Generic;
 using System.Linq;
