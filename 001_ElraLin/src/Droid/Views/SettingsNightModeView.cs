@@ -64,8 +64,8 @@ namespace ElraLin.Droid.Views
             dialog.SetContentView(view);
             dialog.Show();
 
-            // -1 is MatchParent for both width and height, so the dialog fills the screen.
-            dialog.Window.SetLayout(-1, -1);
+            // The dialog fills the screen.
+            dialog.Window.SetLayout(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 
             return dialog;
         }
