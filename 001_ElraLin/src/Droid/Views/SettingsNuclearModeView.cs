@@ -27,9 +27,9 @@ namespace ElraLin.Droid.Views
     {
         private BlurDialogEngine mBlurEngine;
 
-        private new SettingsNightModeViewModel ViewModel
+        private new SettingsNuclearModeViewModel ViewModel
         {
-            get { return (SettingsNightModeViewModel)base.ViewModel; }
+            get { return (SettingsNuclearModeViewModel)base.ViewModel; }
             set { base.ViewModel = value; }
         }
 
