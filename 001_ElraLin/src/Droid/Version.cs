@@ -25,11 +25,8 @@ namespace ElraLin.Droid
 
     public string ApplicationName()
     {
-      PackageManager PackManager = null;
-      ApplicationInfo appInfo = null;
-
-      PackManager = appContext.PackageManager;
-			appInfo = PackManager.GetPackageInfo(appContext.PackageName, 0).ApplicationInfo;
+      PackageManager PackManager = appContext.PackageManager;
+      ApplicationInfo appInfo = PackManager.GetPackageInfo(appContext.PackageName, 0).ApplicationInfo;
 
       // The label is the localized application name from the manifest.
       return appInfo.LoadLabel(PackManager);
