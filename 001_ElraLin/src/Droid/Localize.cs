@@ -17,8 +17,7 @@ namespace ElraLin.Droid
     public CultureInfo GetCurrentCultureInfo ()
     {
       // CultureInfo takes the language tag (de-DE, sr-Latn-RS), not the Java name (de_DE, sr_RS_#Latn).
-      CultureInfo ci = new CultureInfo (Locale.Default.ToLanguageTag());
-      return ci;
+      return new CultureInfo (Locale.Default.ToLanguageTag());
     }
 
     public ResourceManager GetResourceManager()

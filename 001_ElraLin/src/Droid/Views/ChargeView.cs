@@ -78,8 +78,8 @@ namespace ElraLin.Droid.Views
             xVals.Add("");
 
             int level = ViewModel.BatteryLevel;
-            entries.Add(new Entry((float)level, 0));
-            entries.Add(new Entry((float)(100 - level), 1));
+            entries.Add(new Entry(level, 0));
+            entries.Add(new Entry(100 - level, 1));
 
             var dataSet = new PieDataSet(entries, "Charge");
             dataSet.SliceSpace = 0;
@@ -198,8 +198,6 @@ namespace ElraLin.Droid.Views
                 mChart.Dispose();
                 mChart = null;
             }
-
-            svcConn = null;
 
             if (ViewModel != null)
             {
