@@ -71,8 +71,7 @@ namespace ElraLin
             NightModeTime = Settings.Get("NightModeTime");
             nuclearStartTime = Settings.Get("NuclearStartTime");
 
-            IDevice d = Mvx.Resolve<IDevice>();
-            _battery = d.Battery;
+            _battery = Mvx.Resolve<IDevice>().Battery;
             // The backing field is set directly too, so the first BatteryLevel assignment may not
             // raise a change if the value matches.
             _batteryLevel = _battery.Level;
@@ -433,24 +432,24 @@ namespace ElraLin
             }
         }
 
-        private PowerDeviceStorage psd = null;
+        private PowerDeviceStorage _activeDevice = null;
         public virtual PowerDeviceStorage ActiveDevice
         {
             // Null while no active device is stored.
-            get { return psd; }
+            get { return _activeDevice; }
             set
             {
                 // can't just rely on object equals as the state attribute can be changed
-                if (psd != value ||( value != null && psd.status != value.status))
+                if (_activeDevice != value ||( value != null && _activeDevice.status != value.status))
                 {
-                    if (psd != null && value != null && psd != value)
+                    if (_activeDevice != null && value != null && _activeDevice != value)
                     {
                         // The nuclear start time is reset only when switching between two real
                         // devices, not when a device first appears or is removed.
                         nuclearStartTime.SetInt(0); // clear out the amount of time since the start of the nuclear charge
                     }
 
-                    psd = value;
+                    _activeDevice = value;
 
                     RaisePropertyChanged(() => ChargeState);
                     RaisePropertyChanged(() => ChargeStateIcon);
